@@ -201,12 +201,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    ///  Looks up the driving behavior form.
+    ///  Stores the parameter set selected in the list of the form.
     /// </summary>
     /// <param name="_this"></param>
     internal static unsafe void Get_Param_SelectedParSet(VUILogic.ClDrivingBehaviorParameterSet* _this)
     {
         var form = (VISSIMFormsCS.frmDrivingBehaviorParameterSet)((GCHandle)(System.IntPtr)(*(int*)((byte*)_this + 4))).Target;
+        // The list's index goes back to byte offset 20 as is, the slot Set_Param_SelectedParSet reads.
+        *(int*)((byte*)_this + 20) = form.lvwParSet.SelectedIndex;
     }
 
     /// <summary>

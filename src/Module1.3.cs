@@ -1034,6 +1034,6 @@ internal partial class Module1
 
 	internal unsafe static void aou(ClNetEvalFilter* self)
 	{
-		aov(self);
+		ShowNetEvalFilter(self);
 	}
 }

@@ -30,9 +30,11 @@ internal unsafe partial class Module1
     {
         foreach (Control control in parent.Controls)
         {
-            bool number = control is VRealEditBox
-                ? double.TryParse(control.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _)
-                : !(control is VIntEditBox) || int.TryParse(control.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out _);
+            bool number = true;
+            if (control is VRealEditBox)
+                number = double.TryParse(control.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _);
+            else if (control is VIntEditBox)
+                number = int.TryParse(control.Text, NumberStyles.Integer, CultureInfo.InvariantCulture, out _);
             if (!number && (control.Enabled || !enabledOnly))
             {
                 control.Focus();

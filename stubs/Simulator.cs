@@ -74,7 +74,7 @@ internal unsafe partial class Module1
 
 internal static unsafe class Simulator
 {
-    internal static readonly string[] Dialogs =
+    private static readonly string[] Dialogs =
     {
         "AnalyzerConfiguration", "AnalyzerReportsMain", "DrivingBehaviorParameterSet", "MultiSelectDelete",
         "NetEvalFilter", "NetworkElemDisplay", "ReduceRoutesParameter", "SignalControl", "LicenseInfo",

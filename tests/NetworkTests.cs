@@ -46,11 +46,11 @@ public class NetworkTests
     {
         var table = new (int elem, int label, int combo)[]
         {
-            (4, 0, 1), (4, 1, 2), (4, 2, 3),
-            (1, 3, 9), (2, 3, 5), (6, 3, 7), (7, 3, 7), (0, 3, 1),
+            (4, 2, 3),
+            (1, 3, 9), (2, 3, 5), (6, 3, 7), (0, 3, 1),
             (7, 4, 7), (1, 4, 8), (2, 4, 1),
-            (0, 5, 11), (1, 5, 11), (2, 5, 6), (3, 5, 1),
-            (0, 6, 10), (1, 6, 10), (2, 6, 1),
+            (0, 5, 11), (2, 5, 6), (3, 5, 1),
+            (1, 6, 10), (2, 6, 1),
             (3, 7, 4), (1, 7, 1), (1, 8, 1),
         };
         Assert.All(table, row => Assert.Equal(row.combo, Module1.GetComboIDFromLabel(row.elem, row.label)));

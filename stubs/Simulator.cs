@@ -163,8 +163,8 @@ internal static unsafe class Simulator
                 {
                     "SelectedParSet=" + *(int*)((byte*)opened + 20),
                     "LaneChangeRule=" + *(int*)((byte*)data + 432),
-                    "OvertakeOnSameLane=" + Cells(dialogForm.grdOvertakeOnSameLane.Rows, "Value"),
-                    "MinimumLateralDistance=" + Cells(dialogForm.grdMinimumLateralDistance.Rows, "Value"),
+                    "OvertakeOnSameLane=" + Rows(dialogForm.grdOvertakeOnSameLane.Rows, row => row.Cells["Value"].Value),
+                    "MinimumLateralDistance=" + Rows(dialogForm.grdMinimumLateralDistance.Rows, row => row.Cells["Value"].Value),
                 };
             }
             case "MultiSelectDelete":
@@ -206,9 +206,7 @@ internal static unsafe class Simulator
                 form = dialogForm;
                 return () => new[]
                 {
-                    "Elements=" + string.Join(",", Enumerable.Range(0, dialogForm.grd_NetworkElemDisplay.Rows.Count)
-                        .Select(i => dialogForm.grd_NetworkElemDisplay.Rows[i])
-                        .Select(row => row.Cells["ID"].Value + ":" + row.Cells["Label"].Value)),
+                    "Elements=" + Rows(dialogForm.grd_NetworkElemDisplay.Rows, row => row.Cells["ID"].Value + ":" + row.Cells["Label"].Value),
                 };
             }
             case "ReduceRoutesParameter":
@@ -291,9 +289,9 @@ internal static unsafe class Simulator
         return target;
     }
 
-    private static string Cells(RowsCollection rows, string key)
+    private static string Rows(RowsCollection rows, Func<UltraGridRow, object> value)
     {
-        return string.Join(",", Enumerable.Range(0, rows.Count).Select(i => rows[i].Cells[key].Value));
+        return string.Join(",", Enumerable.Range(0, rows.Count).Select(i => value(rows[i])));
     }
 
     private static string Flag(bool value)

@@ -47,14 +47,51 @@ internal unsafe partial class Module1
     }
     #endregion
 
+    #region Net evaluation filter
+    /// <summary>
+    /// Writes From and To back to the filter; the name is not edited here. The reverse of
+    /// ShowNetEvalFilter.
+    /// </summary>
+    internal static void SaveNetEvalFilter(VUILogic.ClNetEvalFilter* logic)
+    {
+        frmNetEvalFilter form = (frmNetEvalFilter)GCHandle.FromIntPtr(logic->FormHandle).Target;
+        aop(logic->Data, form.rebVon.Real);
+        aoq(logic->Data, form.rebBis.Real);
+    }
+    #endregion
+
+    #region Reduce routes parameter
+    /// <summary>
+    /// Writes the check box and the three boxes back to the parameters. The reverse of
+    /// ShowReduceRoutesParameter.
+    /// </summary>
+    internal static void SaveReduceRoutesParameter(VUILogic.ClReduceRoutesParameter* logic)
+    {
+        frmReduceRoutesParameter form = (frmReduceRoutesParameter)GCHandle.FromIntPtr(logic->FormHandle).Target;
+        DataBase.CdbReduceRoutesParameter* parameters = GetParameters(logic->Data);
+        SetReduceNumRoutes(parameters, form.chkReduceNumRoutes.Checked);
+        SetRelMinVolume(parameters, form.rebRelMinVolume.Real);
+        SetAbsMinVolume(parameters, (uint)form.inbAbsMinVolume.Integer);
+        SetMaxNumRoutes(parameters, (uint)form.inbMaxNumRoutes.Integer);
+    }
+    #endregion
+
     #region Analyzer configuration
     /// <summary>
-    /// The configuration is valid once the file name box holds a name.
+    /// The configuration is valid once the file name box holds a name, which is then stored in its
+    /// analyzer parameters.
     /// </summary>
     internal static bool aby(VUILogic.ClAnalyzerConfiguration* logic)
     {
         frmAnalyzerConfiguration form = (frmAnalyzerConfiguration)GCHandle.FromIntPtr(logic->FormHandle).Target;
-        return form.txtFilename.VFileName.Length != 0;
+        if (form.txtFilename.VFileName.Length == 0)
+            return false;
+        // Set_Param_Obj copies from a VString: this one is freed, storage and all, once copied.
+        VUtils.VString* filename = ayn((VUtils.VString*)@new((uint)sizeof(VUtils.VString)));
+        AssignString(filename, form.txtFilename.VFileName);
+        Set_Param_Obj(Get_Param_AnalyzerParameter(logic->Data), filename);
+        bcx(filename, 1u);
+        return true;
     }
     #endregion
 

@@ -103,7 +103,13 @@ internal unsafe partial class Module1
     {
         frmNetEvalFilter form = new frmNetEvalFilter();
         var logic = (VUILogic.ClNetEvalFilter*)NewLogic((uint)sizeof(VUILogic.ClNetEvalFilter), form, data);
-        HookOk(form, () => OnOk(logic));
+        HookOk(form, () =>
+        {
+            if (!OnOk(logic))
+                return false;
+            SaveNetEvalFilter(logic);
+            return true;
+        });
         aou(logic);
         return logic;
     }
@@ -149,7 +155,13 @@ internal unsafe partial class Module1
             form.chkReduceNumRoutes.Checked = newChecked;
             ReduceNumRoutesChanged(logic, newChecked);
         };
-        HookOk(form, () => OnOk(logic));
+        HookOk(form, () =>
+        {
+            if (!OnOk(logic))
+                return false;
+            SaveReduceRoutesParameter(logic);
+            return true;
+        });
         InitReduceRoutesParameter(logic);
         return logic;
     }

@@ -21,8 +21,10 @@ public class AnalyzerTests
             Assert.Equal(new frmAnalyzerConfiguration().Text, form.Text);
             Assert.False(form.mSelectForRead);
             Assert.False(dialog.ClickOk());
+            Assert.Equal("", dialog["Filename"]);
             form.txtFilename.VFileName = "net.db";
             Assert.True(dialog.ClickOk());
+            Assert.Equal("net.db", dialog["Filename"]);
         }
     }
 

@@ -36,8 +36,11 @@ public class NetworkTests
             Assert.Equal("50.5", form.rebBis.Text);
             form.rebBis.Text = "fast";
             Assert.False(dialog.ClickOk());
-            form.rebBis.Text = "60";
+            Assert.Equal("50.5", dialog["To"]);
+            form.rebVon.Text = "20";
+            form.rebBis.Text = "60.5";
             Assert.True(dialog.ClickOk());
+            Assert.Equal(new[] { "Speed", "20", "60.5" }, new[] { dialog["Name"], dialog["From"], dialog["To"] });
         }
     }
 
@@ -99,10 +102,14 @@ public class NetworkTests
             Assert.True(form.inbMaxNumRoutes.Enabled);
 
             form.inbMaxNumRoutes.Text = "150";
+            form.rebRelMinVolume.Text = "0.5";
             Dialog.Click(form.chkReduceNumRoutes);
             Assert.False(form.chkReduceNumRoutes.Checked);
             Assert.False(form.inbMaxNumRoutes.Enabled || form.rebRelMinVolume.Enabled || form.lblMaxNumRoutes.Enabled);
+            Assert.Equal(new[] { "1", "0.25" }, new[] { dialog["ReduceNumRoutes"], dialog["RelMinVolume"] });
             Assert.True(dialog.ClickOk());
+            Assert.Equal(new[] { "0", "0.5", "10", "150" },
+                new[] { dialog["ReduceNumRoutes"], dialog["RelMinVolume"], dialog["AbsMinVolume"], dialog["MaxNumRoutes"] });
         }
     }
 

@@ -21,14 +21,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// OK closes the dialog only when its check passes.
+    /// OK closes the dialog only when its check passes, and stores the form's data (save) first.
     /// </summary>
-    private static void HookOk(frmBaseDlg2Btn form, Func<bool> check)
+    private static void HookOk(frmBaseDlg2Btn form, Func<bool> check, Action save = null)
     {
         form.btnOK.Click += (sender, e) =>
         {
-            if (check())
-                form.DialogResult = DialogResult.OK;
+            if (!check())
+                return;
+            save?.Invoke();
+            form.DialogResult = DialogResult.OK;
         };
     }
 
@@ -51,11 +53,7 @@ internal unsafe partial class Module1
     {
         frmAnalyzerMain form = new frmAnalyzerMain();
         var logic = (VUILogic.ClAnalyzerReportsMain*)NewLogic((uint)sizeof(VUILogic.ClAnalyzerReportsMain), form, data);
-        HookOk(form, () =>
-        {
-            Get_Values(logic);
-            return true;
-        });
+        HookOk(form, () => true, () => Get_Values(logic));
         Set_Value(logic);
         return logic;
     }
@@ -79,11 +77,7 @@ internal unsafe partial class Module1
         form.cbxAmberSignalBehavior.SelectedIndexChanged += (sender, e) => Set_Param_AmberSignalBehavior(logic, (uint)(form.cbxAmberSignalBehavior.SelectedIndex + 1));
         form.btnDeleteOvertakeOnSameLane.Click += (sender, e) => Set_Param_DeleteOvertakeOnSameLaneRow(logic);
         form.btnDeleteMinimumLateralDistance.Click += (sender, e) => Set_Param_DeleteMinimumLateralDistanceRow(logic);
-        HookOk(form, () =>
-        {
-            Get_Param_SelectedParSet(logic);
-            return true;
-        });
+        HookOk(form, () => true, () => Get_Param_SelectedParSet(logic));
         Set_Param_SelectedParSet(logic);
         return logic;
     }
@@ -103,13 +97,7 @@ internal unsafe partial class Module1
     {
         frmNetEvalFilter form = new frmNetEvalFilter();
         var logic = (VUILogic.ClNetEvalFilter*)NewLogic((uint)sizeof(VUILogic.ClNetEvalFilter), form, data);
-        HookOk(form, () =>
-        {
-            if (!OnOk(logic))
-                return false;
-            SaveNetEvalFilter(logic);
-            return true;
-        });
+        HookOk(form, () => OnOk(logic), () => SaveNetEvalFilter(logic));
         aou(logic);
         return logic;
     }
@@ -155,13 +143,7 @@ internal unsafe partial class Module1
             form.chkReduceNumRoutes.Checked = newChecked;
             ReduceNumRoutesChanged(logic, newChecked);
         };
-        HookOk(form, () =>
-        {
-            if (!OnOk(logic))
-                return false;
-            SaveReduceRoutesParameter(logic);
-            return true;
-        });
+        HookOk(form, () => OnOk(logic), () => SaveReduceRoutesParameter(logic));
         InitReduceRoutesParameter(logic);
         return logic;
     }
@@ -182,11 +164,7 @@ internal unsafe partial class Module1
         form.cbxWTTFileLDP.Items.AddRange(wttFilesLDP);
         // The two options form one group, so the fixed one changes whenever either is chosen.
         form.rbnCycleTimeFix.CheckedChanged += (sender, e) => CycleTimeFixChanged(logic);
-        HookOk(form, () =>
-        {
-            SaveNEMA(logic, true);
-            return true;
-        });
+        HookOk(form, () => true, () => SaveNEMA(logic, true));
         ShowNEMA(logic);
         ShowVAP(logic);
         ShowTRE(logic);

@@ -48,7 +48,8 @@ namespace VFormCS
         public double Real
         {
             get => double.Parse(Text, NumberStyles.Float, CultureInfo.InvariantCulture);
-            set => Text = value.ToString(CultureInfo.InvariantCulture);
+            // "R": the text reads back as the same double, so OK without an edit keeps the value.
+            set => Text = value.ToString("R", CultureInfo.InvariantCulture);
         }
     }
 

@@ -301,6 +301,6 @@ internal static unsafe class Simulator
 
     private static string Number(double value)
     {
-        return value.ToString(CultureInfo.InvariantCulture);
+        return value.ToString("R", CultureInfo.InvariantCulture);
     }
 }

@@ -42,6 +42,11 @@ public class NetworkTests
             Assert.True(dialog.ClickOk());
             Assert.Equal(new[] { "Speed", "20", "60.5" }, new[] { dialog["Name"], dialog["From"], dialog["To"] });
         }
+        using (var dialog = new Dialog("NetEvalFilter", "From=0.30000000000000004", "To=1"))
+        {
+            Assert.True(dialog.ClickOk());
+            Assert.Equal("0.30000000000000004", dialog["From"]);
+        }
     }
 
     [Fact]

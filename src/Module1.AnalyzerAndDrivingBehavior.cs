@@ -31,7 +31,7 @@ internal partial class Module1
       DataBase.AnalyzerParameter* _this, VUtils.VString* dbFilename)
     {
        // The target is the offset-0 string, the same one Get_Param_Filename returns.
-       ayr((VUtils.VString*)_this, dbFilename);
+       AssignString((VUtils.VString*)_this, dbFilename);
     }
 
     #endregion ClAnalyzerParameters
@@ -99,14 +99,14 @@ internal partial class Module1
 
         // Offset 8 is the AnalyzerParameter block, and its first field is the file name, so this
         // is the same string Get_Param_Filename returns.
-        form.txtFilename.VFileName = new string(ayq((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 8)));
+        form.txtFilename.VFileName = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 8)));
 
         form.mSelectForRead = *((byte*)(((System.IntPtr)formClass) + 40)) != 0;
 
-        // The title is replaced only when ayp returns false for the caption; otherwise the form
+        // The title is replaced only when IsEmpty returns false for the caption; otherwise the form
         // keeps the title it already has.
-        if (!ayp((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)))
-            form.Text = new string(ayq((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)));
+        if (!IsEmpty((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)))
+            form.Text = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)));
 
         return;
     }
@@ -177,9 +177,9 @@ internal partial class Module1
 
         // The three strings lie 32 bytes apart (4, 36, 68), the same offsets the getters above
         // use.
-        form.mSelectedDatabase = new string(ayq(((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 4))));
-        form.mCurrentDatabaseFromVissim = new string(ayq((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 36)));
-        form.mCurrentInputfileFromVissim = new string(ayq((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 68)));
+        form.mSelectedDatabase = new string(GetChars(((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 4))));
+        form.mCurrentDatabaseFromVissim = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 36)));
+        form.mCurrentInputfileFromVissim = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 68)));
     }
 
     #endregion ClAnalyzerReportsMain

@@ -28,7 +28,7 @@ internal partial class Module1
 				{
 					// Each 32-byte element is destroyed before the block is freed, so its own
 					// storage is released while the pointers are still valid.
-					bcx(current, 0u);
+					DestroyString(current, 0u);
 					// Elements are 32 bytes apart, so a three-entry list spans 96 bytes from first
 					// to last.
 					current = (VString*)((nint)current + 32);
@@ -302,7 +302,7 @@ internal partial class Module1
 		{
 			do
 			{
-				bcx(ptr, 0u);
+				DestroyString(ptr, 0u);
 				ptr = (VString*)((nint)ptr + 32);
 			}
 			while (ptr != _Last);
@@ -544,7 +544,7 @@ internal partial class Module1
 		{
 			do
 			{
-				bcx(ptr, 0u);
+				DestroyString(ptr, 0u);
 				ptr = (VString*)((nint)ptr + 32);
 			}
 			while (ptr != _Last);
@@ -664,7 +664,7 @@ internal partial class Module1
 	{
 		for (; _First != _Last; _First = (VString*)((nint)_First + 32))
 		{
-			bcx(_First, 0u);
+			DestroyString(_First, 0u);
 		}
 	}
 
@@ -744,7 +744,7 @@ internal partial class Module1
 
 	internal unsafe static void amg(std.bt* self, VString* _Ptr)
 	{
-		bcx(_Ptr, 0u);
+		DestroyString(_Ptr, 0u);
 	}
 
 	internal unsafe static void ami(std.ft* self, COvertakeOnSameLane* _Ptr)
@@ -814,7 +814,7 @@ internal partial class Module1
 
 	internal unsafe static void amx(VString* _Ptr)
 	{
-		bcx(_Ptr, 0u);
+		DestroyString(_Ptr, 0u);
 	}
 
 	internal unsafe static void amz(COvertakeOnSameLane* _Ptr)
@@ -839,7 +839,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				ayn(_Ptr, _Val, 0u, (uint)(*(int*)zg));
+				ConstructString(_Ptr, _Val, 0u, (uint)(*(int*)zg));
 			}
 			constructed = true;
 		}
@@ -896,7 +896,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				ayn(_Ptr, _Val, 0u, (uint)(*(int*)zg));
+				ConstructString(_Ptr, _Val, 0u, (uint)(*(int*)zg));
 			}
 			constructed = true;
 		}

@@ -87,10 +87,10 @@ internal unsafe partial class Module1
         if (form.txtFilename.VFileName.Length == 0)
             return false;
         // Set_Param_Obj copies from a VString: this one is freed, storage and all, once copied.
-        VUtils.VString* filename = ayn((VUtils.VString*)@new((uint)sizeof(VUtils.VString)));
+        VUtils.VString* filename = ConstructString((VUtils.VString*)@new((uint)sizeof(VUtils.VString)));
         AssignString(filename, form.txtFilename.VFileName);
         Set_Param_Obj(Get_Param_AnalyzerParameter(logic->Data), filename);
-        bcx(filename, 1u);
+        DestroyString(filename, 1u);
         return true;
     }
     #endregion

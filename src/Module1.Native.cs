@@ -59,7 +59,7 @@ internal partial class Module1
 		char* buffer = (char*)@new((count + 1u) * 2u);
 		memmove_s(buffer, count * 2u, src, count * 2u);
 		buffer[count] = '\0';
-		delete(ayq(p0));
+		delete(GetChars(p0));
 		*(int*)((nint)p0 + 4) = (int)buffer;
 		*(uint*)((nint)p0 + 8) = count;
 	}
@@ -71,7 +71,7 @@ internal partial class Module1
 	{
 		fixed (char* chars = value)
 		{
-			ayr(target, chars);
+			AssignString(target, chars);
 		}
 	}
 }

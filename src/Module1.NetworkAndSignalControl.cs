@@ -14,7 +14,7 @@ internal unsafe partial class Module1
     {
         VUI.CNetEvalFilter* data = logic->Data;
         frmNetEvalFilter form = (frmNetEvalFilter)GCHandle.FromIntPtr(logic->FormHandle).Target;
-        form.Text = new string(ayq(&data->Name));
+        form.Text = new string(GetChars(&data->Name));
         form.rebVon.Real = data->From;
         form.rebBis.Real = data->To;
     }
@@ -441,9 +441,9 @@ internal unsafe partial class Module1
     {
         frmSignalControl form = (frmSignalControl)GCHandle.FromIntPtr(logic->FormHandle).Target;
         VUI.CSignalControl* data = logic->Data;
-        form.txtProgramFileNEMA.VFileName = new string(ayq(&data->ProgramFileNEMA));
-        form.txtDataFile1NEMA.VFileName = new string(ayq(&data->DataFile1NEMA));
-        form.txtDataFile2NEMA.VFileName = new string(ayq(&data->DataFile2NEMA));
+        form.txtProgramFileNEMA.VFileName = new string(GetChars(&data->ProgramFileNEMA));
+        form.txtDataFile1NEMA.VFileName = new string(GetChars(&data->DataFile1NEMA));
+        form.txtDataFile2NEMA.VFileName = new string(GetChars(&data->DataFile2NEMA));
         form.cbxDebugModeNEMA.Checked = data->DebugModeNEMA;
     }
 
@@ -454,9 +454,9 @@ internal unsafe partial class Module1
     {
         frmSignalControl form = (frmSignalControl)GCHandle.FromIntPtr(logic->FormHandle).Target;
         VUI.CSignalControl* data = logic->Data;
-        form.txtProgramFileVAP.VFileName = new string(ayq(&data->ProgramFileVAP));
-        form.txtInterstagesFileVAP.VFileName = new string(ayq(&data->InterstagesFileVAP));
-        form.txtLogicFileVAP.VFileName = new string(ayq(&data->LogicFileVAP));
+        form.txtProgramFileVAP.VFileName = new string(GetChars(&data->ProgramFileVAP));
+        form.txtInterstagesFileVAP.VFileName = new string(GetChars(&data->InterstagesFileVAP));
+        form.txtLogicFileVAP.VFileName = new string(GetChars(&data->LogicFileVAP));
         form.cbxDebugModeVAP.Checked = data->DebugModeVAP;
         form.inbProgramNoVAP.Integer = data->ProgramNoVAP;
     }
@@ -468,9 +468,9 @@ internal unsafe partial class Module1
     {
         frmSignalControl form = (frmSignalControl)GCHandle.FromIntPtr(logic->FormHandle).Target;
         VUI.CSignalControl* data = logic->Data;
-        form.txtProgramFileTRE.VFileName = new string(ayq(&data->ProgramFileTRE));
-        form.txtSTGFileTRE.VFileName = new string(ayq(&data->STGFileTRE));
-        form.txtVXBFileTRE.VFileName = new string(ayq(&data->VXBFileTRE));
+        form.txtProgramFileTRE.VFileName = new string(GetChars(&data->ProgramFileTRE));
+        form.txtSTGFileTRE.VFileName = new string(GetChars(&data->STGFileTRE));
+        form.txtVXBFileTRE.VFileName = new string(GetChars(&data->VXBFileTRE));
         form.inbProgramNoTRE.Integer = data->ProgramNoTRE;
     }
     #endregion

@@ -309,16 +309,16 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The ayn overloads take a wide string, a slice (source, position, length), a plain instance,
+	/// The ConstructString overloads take a wide string, a slice (source, position, length), a plain instance,
 	/// or a byte string plus an int. The one chosen depends only on the argument types, so a wrong
 	/// pointer type silently selects another overload.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	public static extern unsafe VUtils.VString* ayn(VUtils.VString* p0, char* p1);
+	public static extern unsafe VUtils.VString* ConstructString(VUtils.VString* p0, char* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe VUtils.VString* ayn(VUtils.VString* p0, VUtils.VString* p1, uint p2, uint p3)
+	public static unsafe VUtils.VString* ConstructString(VUtils.VString* p0, VUtils.VString* p1, uint p2, uint p3)
 	{
 		// Copies at most p3 chars from position p2; npos (0xFFFFFFFF) copies to the end.
 		uint length = *(uint*)((nint)p1 + 8);
@@ -331,12 +331,12 @@ internal partial class Module1
 			p3 = length - p2;
 		}
 		*(int*)((nint)p0 + 4) = 0;
-		VStringCopy(p0, ayq(p1) + p2, p3);
+		VStringCopy(p0, GetChars(p1) + p2, p3);
 		return p0;
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe VUtils.VString* ayn(VUtils.VString* p0)
+	public static unsafe VUtils.VString* ConstructString(VUtils.VString* p0)
 	{
 		// Even an empty string owns a buffer, holding only its NUL.
 		*(int*)((nint)p0 + 4) = 0;
@@ -355,21 +355,21 @@ internal partial class Module1
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static unsafe bool ayp(VUtils.VString* p0)
+	public static unsafe bool IsEmpty(VUtils.VString* p0)
 	{
 		return *(uint*)((nint)p0 + 8) == 0u;
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe char* ayq(VUtils.VString* p0)
+	public static unsafe char* GetChars(VUtils.VString* p0)
 	{
 		return (char*)(*(int*)((nint)p0 + 4));
 	}
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe VUtils.VString* ayr(VUtils.VString* p0, VUtils.VString* p1)
+	public static unsafe VUtils.VString* AssignString(VUtils.VString* p0, VUtils.VString* p1)
 	{
-		VStringCopy(p0, ayq(p1), *(uint*)((nint)p1 + 8));
+		VStringCopy(p0, GetChars(p1), *(uint*)((nint)p1 + 8));
 		return p0;
 	}
 
@@ -522,7 +522,7 @@ internal partial class Module1
 	public static extern unsafe std.el* azs(std.el* p0, std.ed* p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe VUtils.VString* ayr(VUtils.VString* p0, char* p1)
+	public static unsafe VUtils.VString* AssignString(VUtils.VString* p0, char* p1)
 	{
 		uint length = 0u;
 		while (p1[length] != '\0')
@@ -631,7 +631,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
-	public static extern unsafe VUtils.VString* ayn(VUtils.VString* p0, sbyte* p1, int p2);
+	public static extern unsafe VUtils.VString* ConstructString(VUtils.VString* p0, sbyte* p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
@@ -953,9 +953,9 @@ internal partial class Module1
 	/// freed.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	public static unsafe void* bcx(VUtils.VString* p0, uint p1)
+	public static unsafe void* DestroyString(VUtils.VString* p0, uint p1)
 	{
-		delete(ayq(p0));
+		delete(GetChars(p0));
 		*(int*)((nint)p0 + 4) = 0;
 		*(uint*)((nint)p0 + 8) = 0u;
 		if ((p1 & 1u) != 0u)

@@ -120,7 +120,7 @@ internal static unsafe class Simulator
             {
                 var data = (VUI.CAnalyzerConfiguration*)Module1.@new((uint)sizeof(VUI.CAnalyzerConfiguration));
                 VUtils.VString* filename = Module1.Get_Param_Filename(Module1.Get_Param_AnalyzerParameter(data));
-                Module1.ayn(filename);
+                Module1.ConstructString(filename);
                 Module1.Set_Param_Obj(Module1.Get_Param_AnalyzerParameter(data), NewString(Text("Filename")));
                 *((byte*)data + 40) = Bool("SelectForRead") ? (byte)1 : (byte)0;
                 SetString(Module1.Get_Param_Caption(data), Text("Caption"));
@@ -129,9 +129,9 @@ internal static unsafe class Simulator
                 form = FormOf(opened->FormHandle);
                 return () => new[]
                 {
-                    "Filename=" + new string(Module1.ayq(filename)),
+                    "Filename=" + new string(Module1.GetChars(filename)),
                     "SelectForRead=" + Flag(Module1.Get_Param_SelectForRead(data)),
-                    "Caption=" + new string(Module1.ayq(Module1.Get_Param_Caption(data))),
+                    "Caption=" + new string(Module1.GetChars(Module1.Get_Param_Caption(data))),
                 };
             }
             case "AnalyzerReportsMain":
@@ -145,9 +145,9 @@ internal static unsafe class Simulator
                 form = FormOf(opened->FormHandle);
                 return () => new[]
                 {
-                    "SelectedDatabase=" + new string(Module1.ayq(Module1.Get_Param_SelectedDatabase(data))),
-                    "CurrentDatabase=" + new string(Module1.ayq(Module1.Get_Param_CurrentDatabaseFromVissim(data))),
-                    "CurrentInputfile=" + new string(Module1.ayq(Module1.Get_Param_CurrentInputfileFromVissim(data))),
+                    "SelectedDatabase=" + new string(Module1.GetChars(Module1.Get_Param_SelectedDatabase(data))),
+                    "CurrentDatabase=" + new string(Module1.GetChars(Module1.Get_Param_CurrentDatabaseFromVissim(data))),
+                    "CurrentInputfile=" + new string(Module1.GetChars(Module1.Get_Param_CurrentInputfileFromVissim(data))),
                 };
             }
             case "DrivingBehaviorParameterSet":
@@ -191,7 +191,7 @@ internal static unsafe class Simulator
                 form = FormOf(opened->FormHandle);
                 return () => new[]
                 {
-                    "Name=" + new string(Module1.ayq(Module1.aoo(data))),
+                    "Name=" + new string(Module1.GetChars(Module1.aoo(data))),
                     "From=" + Number(*Module1.aom(data)),
                     "To=" + Number(*Module1.aon(data)),
                 };
@@ -247,7 +247,7 @@ internal static unsafe class Simulator
                     List("WTTFilesSZP"), List("WTTFilesLDP"));
                 logic = opened;
                 form = FormOf(opened->FormHandle);
-                return () => SignalControlFiles.Select((name, i) => name + "=" + new string(Module1.ayq(files[i]))).Concat(new[]
+                return () => SignalControlFiles.Select((name, i) => name + "=" + new string(Module1.GetChars(files[i]))).Concat(new[]
                 {
                     "DebugModeNEMA=" + Flag(data->DebugModeNEMA),
                     "DebugModeVAP=" + Flag(data->DebugModeVAP),
@@ -278,7 +278,7 @@ internal static unsafe class Simulator
     /// </summary>
     private static void SetString(VUtils.VString* target, string text)
     {
-        Module1.ayn(target);
+        Module1.ConstructString(target);
         Module1.AssignString(target, text);
     }
 

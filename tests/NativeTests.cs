@@ -47,22 +47,22 @@ public unsafe class NativeTests
     public void StringsAreCopiedIntoStorageAndDestroyed()
     {
         var source = (VString*)Module1.@new(32u);
-        Module1.ayn(source);
-        Assert.True(Module1.ayp(source));
-        Assert.Equal("", new string(Module1.ayq(source)));
+        Module1.ConstructString(source);
+        Assert.True(Module1.IsEmpty(source));
+        Assert.Equal("", new string(Module1.GetChars(source)));
         Module1.AssignString(source, "Link 12");
 
         var storage = (VString*)Module1.@new(64u);
         Module1.anm(storage, source);
         Module1.anm(storage + 1, storage);
         Module1.AssignString(source, "changed");
-        Assert.Equal("Link 12", new string(Module1.ayq(storage)));
-        Assert.Equal("Link 12", new string(Module1.ayq(storage + 1)));
-        Assert.False(Module1.ayp(storage + 1));
+        Assert.Equal("Link 12", new string(Module1.GetChars(storage)));
+        Assert.Equal("Link 12", new string(Module1.GetChars(storage + 1)));
+        Assert.False(Module1.IsEmpty(storage + 1));
 
         Module1.akn(storage, storage + 2, null);
-        Assert.True(Module1.ayp(storage));
-        Assert.True(Module1.ayq(storage + 1) == null);
+        Assert.True(Module1.IsEmpty(storage));
+        Assert.True(Module1.GetChars(storage + 1) == null);
     }
 
     [Fact]

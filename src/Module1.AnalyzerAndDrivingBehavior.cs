@@ -117,7 +117,7 @@ internal partial class Module1
     /// <param name="_this"></param>
     internal static unsafe bool Get_Param_Valid(VUILogic.ClAnalyzerConfiguration* _this)
     {
-        return aby(_this);
+        return StoreFilename(_this);
     }
 
     #endregion CAnalyzerConfiguration

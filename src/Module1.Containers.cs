@@ -153,9 +153,9 @@ internal partial class Module1
 		// 1073741823 is the largest count whose byte size, at 4 bytes each, still fits in 32 bits.
 		if (1073741823u < _Capacity)
 		{
-			aiu();
+			ThrowVectorTooLong();
 		}
-		int* buffer = aiw((std.fn*)self, _Capacity);
+		int* buffer = AllocateInts((std.fn*)self, _Capacity);
 		*(int*)((nint)self + 4) = (int)buffer;
 		*(int*)((nint)self + 8) = (int)buffer;
 		*(int*)((nint)self + 12) = (int)((int)_Capacity * 4 + (nint)buffer);
@@ -839,7 +839,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				ConstructString(_Ptr, _Val, 0u, (uint)(*(int*)zg));
+				ConstructString(_Ptr, _Val, 0u, *npos);
 			}
 			constructed = true;
 		}
@@ -896,7 +896,7 @@ internal partial class Module1
 		{
 			if (_Ptr != null)
 			{
-				ConstructString(_Ptr, _Val, 0u, (uint)(*(int*)zg));
+				ConstructString(_Ptr, _Val, 0u, *npos);
 			}
 			constructed = true;
 		}
@@ -939,28 +939,28 @@ internal partial class Module1
 		anv(self);
 	}
 
-	internal unsafe static bool* anx(CMultiSelectDelete* self)
+	internal unsafe static bool* GetDeleteLinks(CMultiSelectDelete* self)
 	{
 		return (bool*)(*(int*)((nint)self + 4));
 	}
 
-	internal unsafe static bool* any(CMultiSelectDelete* self)
+	internal unsafe static bool* GetDeleteNodes(CMultiSelectDelete* self)
 	{
 		return (bool*)(*(int*)((nint)self + 8));
 	}
 
 	internal unsafe static void aoe(ClMultiSelectDelete* self)
 	{
-		aof(self);
+		Set_Value(self);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool aoh(ClMultiSelectDelete* self)
 	{
-		return aog(self);
+		return Get_Param_Valid(self);
 	}
 
-	internal unsafe static void aoi(ClMultiSelectDelete* self)
+	internal unsafe static void UpdateOkButton(ClMultiSelectDelete* self)
 	{
 		// Offset 4 holds a GCHandle to the managed form, and the cast back recovers the dialog
 		// instance.
@@ -985,28 +985,28 @@ internal partial class Module1
 	/// Both handlers re-run the same check, so each checkbox change updates the OK button
 	/// immediately.
 	/// </summary>
-	internal unsafe static void aoj(ClMultiSelectDelete* self)
+	internal unsafe static void DeleteLinksChanged(ClMultiSelectDelete* self)
 	{
-		aoi(self);
+		UpdateOkButton(self);
 	}
 
-	internal unsafe static void aok(ClMultiSelectDelete* self)
+	internal unsafe static void DeleteNodesChanged(ClMultiSelectDelete* self)
 	{
-		aoi(self);
+		UpdateOkButton(self);
 	}
 
 	/// <summary>
 	/// Offset 40 holds the lower bound of the filter's range as a double.
 	/// </summary>
-	internal unsafe static double* aom(CNetEvalFilter* self)
+	internal unsafe static double* GetFrom(CNetEvalFilter* self)
 	{
 		return (double*)((nint)self + 40);
 	}
 
 	/// <summary>
-	/// Offset 48 holds the upper bound, which is written by aoq.
+	/// Offset 48 holds the upper bound, which is written by SetTo.
 	/// </summary>
-	internal unsafe static double* aon(CNetEvalFilter* self)
+	internal unsafe static double* GetTo(CNetEvalFilter* self)
 	{
 		return (double*)((nint)self + 48);
 	}
@@ -1014,7 +1014,7 @@ internal partial class Module1
 	/// <summary>
 	/// The filter's text is stored inline at offset 4 rather than behind a pointer.
 	/// </summary>
-	internal unsafe static VString* aoo(CNetEvalFilter* self)
+	internal unsafe static VString* GetName(CNetEvalFilter* self)
 	{
 		return (VString*)((nint)self + 4);
 	}
@@ -1022,12 +1022,12 @@ internal partial class Module1
 	/// <summary>
 	/// No check is made against the upper bound, so from may end up greater than to.
 	/// </summary>
-	internal unsafe static void aop(CNetEvalFilter* self, double from)
+	internal unsafe static void SetFrom(CNetEvalFilter* self, double from)
 	{
 		*(double*)((nint)self + 40) = from;
 	}
 
-	internal unsafe static void aoq(CNetEvalFilter* self, double to)
+	internal unsafe static void SetTo(CNetEvalFilter* self, double to)
 	{
 		*(double*)((nint)self + 48) = to;
 	}

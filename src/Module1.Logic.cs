@@ -55,8 +55,8 @@ internal unsafe partial class Module1
     internal static void SaveNetEvalFilter(VUILogic.ClNetEvalFilter* logic)
     {
         frmNetEvalFilter form = (frmNetEvalFilter)GCHandle.FromIntPtr(logic->FormHandle).Target;
-        aop(logic->Data, form.rebVon.Real);
-        aoq(logic->Data, form.rebBis.Real);
+        SetFrom(logic->Data, form.rebVon.Real);
+        SetTo(logic->Data, form.rebBis.Real);
     }
     #endregion
 
@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     /// The configuration is valid once the file name box holds a name, which is then stored in its
     /// analyzer parameters.
     /// </summary>
-    internal static bool aby(VUILogic.ClAnalyzerConfiguration* logic)
+    internal static bool StoreFilename(VUILogic.ClAnalyzerConfiguration* logic)
     {
         frmAnalyzerConfiguration form = (frmAnalyzerConfiguration)GCHandle.FromIntPtr(logic->FormHandle).Target;
         if (form.txtFilename.VFileName.Length == 0)
@@ -99,22 +99,22 @@ internal unsafe partial class Module1
     /// <summary>
     /// Checks the two boxes as the data's bools say, then enables OK by them.
     /// </summary>
-    internal static void aof(VUILogic.ClMultiSelectDelete* logic)
+    internal static void Set_Value(VUILogic.ClMultiSelectDelete* logic)
     {
         frmMultiSelectDelete form = (frmMultiSelectDelete)GCHandle.FromIntPtr(logic->FormHandle).Target;
-        form.chkDeleteLinks.Checked = *anx(logic->Data);
-        form.chkDeleteNodes.Checked = *any(logic->Data);
-        aoi(logic);
+        form.chkDeleteLinks.Checked = *GetDeleteLinks(logic->Data);
+        form.chkDeleteNodes.Checked = *GetDeleteNodes(logic->Data);
+        UpdateOkButton(logic);
     }
 
     /// <summary>
     /// Writes both choices back through the data's bool pointers. Valid when one of them is chosen.
     /// </summary>
-    internal static bool aog(VUILogic.ClMultiSelectDelete* logic)
+    internal static bool Get_Param_Valid(VUILogic.ClMultiSelectDelete* logic)
     {
         frmMultiSelectDelete form = (frmMultiSelectDelete)GCHandle.FromIntPtr(logic->FormHandle).Target;
-        *anx(logic->Data) = form.chkDeleteLinks.Checked;
-        *any(logic->Data) = form.chkDeleteNodes.Checked;
+        *GetDeleteLinks(logic->Data) = form.chkDeleteLinks.Checked;
+        *GetDeleteNodes(logic->Data) = form.chkDeleteNodes.Checked;
         return form.chkDeleteLinks.Checked || form.chkDeleteNodes.Checked;
     }
     #endregion

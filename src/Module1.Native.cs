@@ -18,19 +18,19 @@ internal partial class Module1
 	/// <summary>
 	/// npos, the count that copies a string to its end. Native code reads it through this pointer.
 	/// </summary>
-	internal static readonly unsafe uint* zg = NewNpos();
+	internal static readonly unsafe uint* npos = NewNpos();
 
 	private static unsafe uint* NewNpos()
 	{
-		uint* npos = (uint*)@new(4u);
-		*npos = 0xFFFFFFFFu;
-		return npos;
+		uint* value = (uint*)@new(4u);
+		*value = 0xFFFFFFFFu;
+		return value;
 	}
 
 	/// <summary>
 	/// Reports a vector asked to grow past its largest count.
 	/// </summary>
-	internal static void aiu()
+	internal static void ThrowVectorTooLong()
 	{
 		throw new InvalidOperationException("vector<T> too long");
 	}
@@ -38,7 +38,7 @@ internal partial class Module1
 	/// <summary>
 	/// Allocates storage for count ints.
 	/// </summary>
-	internal static unsafe int* aiw(std.fn* self, uint count)
+	internal static unsafe int* AllocateInts(std.fn* self, uint count)
 	{
 		return (int*)@new(count * 4u);
 	}

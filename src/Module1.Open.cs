@@ -86,8 +86,8 @@ internal unsafe partial class Module1
     {
         frmMultiSelectDelete form = new frmMultiSelectDelete();
         var logic = (VUILogic.ClMultiSelectDelete*)NewLogic((uint)sizeof(VUILogic.ClMultiSelectDelete), form, data);
-        form.chkDeleteLinks.CheckedChanged += (sender, e) => aoj(logic);
-        form.chkDeleteNodes.CheckedChanged += (sender, e) => aok(logic);
+        form.chkDeleteLinks.CheckedChanged += (sender, e) => DeleteLinksChanged(logic);
+        form.chkDeleteNodes.CheckedChanged += (sender, e) => DeleteNodesChanged(logic);
         HookOk(form, () => aoh(logic));
         aoe(logic);
         return logic;

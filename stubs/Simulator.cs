@@ -173,27 +173,27 @@ internal static unsafe class Simulator
                 var choices = (bool*)Module1.@new(2u);
                 *(int*)((byte*)data + 4) = (int)choices;
                 *(int*)((byte*)data + 8) = (int)(choices + 1);
-                *Module1.anx(data) = Bool("DeleteLinks");
-                *Module1.any(data) = Bool("DeleteNodes");
+                *Module1.GetDeleteLinks(data) = Bool("DeleteLinks");
+                *Module1.GetDeleteNodes(data) = Bool("DeleteNodes");
                 var opened = Module1.OpenMultiSelectDelete(data);
                 logic = opened;
                 form = FormOf(opened->FormHandle);
-                return () => new[] { "DeleteLinks=" + Flag(*Module1.anx(data)), "DeleteNodes=" + Flag(*Module1.any(data)) };
+                return () => new[] { "DeleteLinks=" + Flag(*Module1.GetDeleteLinks(data)), "DeleteNodes=" + Flag(*Module1.GetDeleteNodes(data)) };
             }
             case "NetEvalFilter":
             {
                 var data = (VUI.CNetEvalFilter*)Module1.@new((uint)sizeof(VUI.CNetEvalFilter));
-                SetString(Module1.aoo(data), Text("Name"));
-                Module1.aop(data, Real("From"));
-                Module1.aoq(data, Real("To"));
+                SetString(Module1.GetName(data), Text("Name"));
+                Module1.SetFrom(data, Real("From"));
+                Module1.SetTo(data, Real("To"));
                 var opened = Module1.OpenNetEvalFilter(data);
                 logic = opened;
                 form = FormOf(opened->FormHandle);
                 return () => new[]
                 {
-                    "Name=" + new string(Module1.GetChars(Module1.aoo(data))),
-                    "From=" + Number(*Module1.aom(data)),
-                    "To=" + Number(*Module1.aon(data)),
+                    "Name=" + new string(Module1.GetChars(Module1.GetName(data))),
+                    "From=" + Number(*Module1.GetFrom(data)),
+                    "To=" + Number(*Module1.GetTo(data)),
                 };
             }
             case "NetworkElemDisplay":

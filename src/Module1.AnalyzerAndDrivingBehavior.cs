@@ -91,24 +91,22 @@ internal partial class Module1
     {
         // The slot at byte offset 8 is read as a 4-byte int and cast to a pointer, so this layout
         // only holds where native pointers are 4 bytes wide.
-        VUI.CAnalyzerConfiguration* formClass = (VUI.CAnalyzerConfiguration*)*((int*)(((System.IntPtr)_this) + 8));
+        VUI.CAnalyzerConfiguration* formClass = (VUI.CAnalyzerConfiguration*)*(int*)((byte*)_this + 8);
 
         // The int at offset 4 is a GCHandle; a zero value makes the GCHandle conversion throw, and
         // a handle to another type makes the cast throw.
-        var form = (VISSIMFormsCS.frmAnalyzerConfiguration)((System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(int*)(((System.IntPtr)_this) + 4))).Target;
+        var form = (VISSIMFormsCS.frmAnalyzerConfiguration)((GCHandle)(System.IntPtr)(*(int*)((byte*)_this + 4))).Target;
 
         // Offset 8 is the AnalyzerParameter block, and its first field is the file name, so this
         // is the same string Get_Param_Filename returns.
-        form.txtFilename.VFileName = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 8)));
+        form.txtFilename.VFileName = new string(GetChars((VUtils.VString*)((byte*)formClass + 8)));
 
-        form.mSelectForRead = *((byte*)(((System.IntPtr)formClass) + 40)) != 0;
+        form.mSelectForRead = *((byte*)formClass + 40) != 0;
 
         // The title is replaced only when IsEmpty returns false for the caption; otherwise the form
         // keeps the title it already has.
-        if (!IsEmpty((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)))
-            form.Text = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 44)));
-
-        return;
+        if (!IsEmpty((VUtils.VString*)((byte*)formClass + 44)))
+            form.Text = new string(GetChars((VUtils.VString*)((byte*)formClass + 44)));
     }
 
     /// <summary>
@@ -177,9 +175,9 @@ internal partial class Module1
 
         // The three strings lie 32 bytes apart (4, 36, 68), the same offsets the getters above
         // use.
-        form.mSelectedDatabase = new string(GetChars(((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 4))));
-        form.mCurrentDatabaseFromVissim = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 36)));
-        form.mCurrentInputfileFromVissim = new string(GetChars((VUtils.VString*)(void*)(((System.IntPtr)formClass) + 68)));
+        form.mSelectedDatabase = new string(GetChars((VUtils.VString*)((byte*)formClass + 4)));
+        form.mCurrentDatabaseFromVissim = new string(GetChars((VUtils.VString*)((byte*)formClass + 36)));
+        form.mCurrentInputfileFromVissim = new string(GetChars((VUtils.VString*)((byte*)formClass + 68)));
     }
 
     #endregion ClAnalyzerReportsMain

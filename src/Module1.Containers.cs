@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using VFormCS;
 using VISSIMFormsCS;
 using VUI;
 using VUILogic;
@@ -964,21 +963,10 @@ internal partial class Module1
 	{
 		// Offset 4 holds a GCHandle to the managed form, and the cast back recovers the dialog
 		// instance.
-		IntPtr handlePtr = new IntPtr(*(int*)((nint)self + 4));
-		GCHandle handle = (GCHandle)handlePtr;
-		frmMultiSelectDelete form = (frmMultiSelectDelete)handle.Target;
-		int enabled;
+		frmMultiSelectDelete form = (frmMultiSelectDelete)((GCHandle)new IntPtr(*(int*)((nint)self + 4))).Target;
 		// OK is allowed only when at least one of links or nodes is chosen, so an empty delete
 		// cannot be confirmed.
-		if (!form.chkDeleteLinks.Checked && !form.chkDeleteNodes.Checked)
-		{
-			enabled = 0;
-		}
-		else
-		{
-			enabled = 1;
-		}
-		((frmBaseDlg2Btn)form).btnOK.Enabled = (byte)enabled != 0;
+		form.btnOK.Enabled = form.chkDeleteLinks.Checked || form.chkDeleteNodes.Checked;
 	}
 
 	/// <summary>

@@ -171,7 +171,7 @@ internal partial class Module1
         // configuration.
         VUI.CAnalyzerReportsMain* formClass = (VUI.CAnalyzerReportsMain*)*(((int*)_this) + 2);
 
-        var form = (VISSIMFormsCS.AnalyzerReport.frmAnalyzerMain)((System.Runtime.InteropServices.GCHandle)(System.IntPtr)(*(((int*)_this) + 1))).Target;
+        var form = (VISSIMFormsCS.AnalyzerReport.frmAnalyzerMain)((GCHandle)(System.IntPtr)(*(((int*)_this) + 1))).Target;
 
         // The three strings lie 32 bytes apart (4, 36, 68), the same offsets the getters above
         // use.
